@@ -81,7 +81,7 @@ public class ItemBeginPanelLogic : BaseWin
 
     public void InitShow()
     {
-        
+        BindCurStatisticsInfoShow(GameRunningData.m_pIns.CurrencyInfoMap);
         IBMoreHPInShop.Init();
         IBDashInShop.Init();
         IBPlaneInShop.Init();

@@ -96,7 +96,7 @@ public class ProjectConfig4Android : IProjectConfig {
         }
     }
 
-    public bool AllowShowIPTip(bool _defaultState) {
+    public virtual bool AllowShowIPTip(bool _defaultState) {
         if (this.AndroidObj.Content != null) {
             return this.AndroidObj.Content.Call<bool>("AllowShowIPTip");
         }
@@ -105,7 +105,7 @@ public class ProjectConfig4Android : IProjectConfig {
         }
     }
 
-    public bool IsBaiduChannel(bool _defaultState) {
+    public virtual bool IsBaiduChannel(bool _defaultState) {
         if (this.AndroidObj.Content != null) {
             return this.AndroidObj.Content.Call<bool>("IsBaiduChannel");
         }
@@ -114,7 +114,7 @@ public class ProjectConfig4Android : IProjectConfig {
         }
     }
 
-    public bool IsEgameChannel(bool _defaultState) {
+    public virtual bool IsEgameChannel(bool _defaultState) {
         if (this.AndroidObj.Content != null) {
             return this.AndroidObj.Content.Call<bool>("IsEgameChannel");
         }
@@ -123,7 +123,7 @@ public class ProjectConfig4Android : IProjectConfig {
         }
     }
 
-    public bool IsWoStoreChannel(bool _defaultState) {
+    public virtual bool IsWoStoreChannel(bool _defaultState) {
         if (this.AndroidObj.Content != null) {
             return this.AndroidObj.Content.Call<bool>("IsWoStoreChannel");
         }

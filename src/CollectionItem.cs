@@ -1,0 +1,5 @@
+//收集品
+public class CollectionItem
+{
+    public long ItemCount;
+}

@@ -1,0 +1,2 @@
+public interface I360SDK {
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IAndroid {
+    AndroidJavaClass Agent { get; }
+    AndroidJavaObject Content { get; }
+}

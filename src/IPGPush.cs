@@ -1,0 +1,3 @@
+public interface IPGPush {
+    void SetPushInfo(string _str);
+}

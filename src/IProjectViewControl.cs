@@ -1,0 +1,6 @@
+public interface IProjectViewControl : IProjectInfo {
+    string ChannelID4Apple { get; }
+    string URL4Apple { get; }
+    bool AllowShowIPTip { get; }
+    bool IsUnityVersion { get; }
+}

@@ -1,0 +1,15 @@
+public class ProjectConfigInfoControl {
+    private bool enableSSL = false;
+
+    private ProjectConfigInfoControl() {
+    }
+
+    public bool EnableSSL {
+        get {
+            return this.enableSSL;
+        }
+        set {
+            this.enableSSL = value;
+        }
+    }
+}
