@@ -5,7 +5,7 @@ using System.Reflection;
 using UnityEngine;
 
 // The start: builds the scene as Unity would, then takes the player's taps from standard input, one a line:
-//   <object name or Singleton type> <public method> [args]   (enum args by name; "it": the last answer)
+//   <object name or Singleton type> <public method> [args]   (enum args by name; "it": the last object answered)
 //   wait <seconds>                                           (runs frames of 0.1 s)
 // After each line one frame runs and the current panel is printed.
 // --device [Name=value ...] attaches the Android stand-in activity with those answers (a device build);
@@ -53,7 +53,8 @@ public static class Program
             }
             catch (Exception e)
             {
-                Console.WriteLine("Error: " + (e is TargetInvocationException ? e.InnerException : e));
+                Exception error = e is TargetInvocationException ? e.InnerException : e;
+                Console.WriteLine("Error: " + error.GetType().Name + ": " + error.Message);
             }
             MonoBehaviour.Frame(frameTime);
             Console.WriteLine("[" + (UILogic.m_pIns.CurPanelName.HasValue ? UILogic.m_pIns.CurPanelName.ToString() : "no panel") + "]");
@@ -85,8 +86,8 @@ public static class Program
                 object result = m.Invoke(target, args);
                 if (m.ReturnType != typeof(void))
                 {
-                    it = result;
-                    Console.WriteLine("= " + (result is UnityEngine.Object ? ((UnityEngine.Object)result).name : result));
+                    it = result == null || result.GetType().IsValueType || result is string ? it : result;
+                    Console.WriteLine("= " + (result is UnityEngine.Object ? ((UnityEngine.Object)result).name : result ?? "null"));
                 }
                 return;
             }
