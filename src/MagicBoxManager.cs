@@ -17,6 +17,5 @@ public class MagicBoxManager : MonoBehaviour
         int[] beginItems = { ItemType.IBMoreHP, ItemType.IBDash, ItemType.IBPlane };
         int itemType = beginItems[Random.Range(0, beginItems.Length)];
         ItemClassManager.m_pIns.GetItem(itemType, MBRunningData.Weight, false);
-        Debug.Log("MagicBox: " + ItemClassManager.m_pIns.GetItemName(itemType) + " x" + MBRunningData.Weight);
     }
 }

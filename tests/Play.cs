@@ -42,6 +42,12 @@ public static class Play
         throw new ArgumentException("no " + typeof(T).Name + " " + _name);
     }
 
+    // a serialized reference that the scene filled
+    public static T Field<T>(object _owner, string _name)
+    {
+        return (T)_owner.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_owner);
+    }
+
     public static void Wait(float _seconds)
     {
         for (float t = 0; t < _seconds; t += 0.1f)
