@@ -6,6 +6,7 @@ using UnityEngine;
 
 // The start: builds the scene as Unity would, then takes the player's taps from standard input, one a line:
 //   <object name or Singleton type> <public method> [args]   (enum args by name; "it": the last object answered)
+//   <object or type> <public field>                          (prints its value)
 //   wait <seconds>                                           (runs frames of 0.1 s)
 // After each line one frame runs and the current panel is printed.
 // --device [Name=value ...] attaches the Android stand-in activity with those answers (a device build);
@@ -70,6 +71,12 @@ public static class Program
         }
         foreach (object target in targets(_words[0]))
         {
+            FieldInfo field = target.GetType().GetField(_words[1]);
+            if (field != null && _words.Length == 2)
+            {
+                Console.WriteLine("= " + field.GetValue(target));
+                return;
+            }
             foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public))
             {
                 ParameterInfo[] ps = m.GetParameters();
