@@ -1,6 +1,6 @@
 public class TutorialControl
 {
-    public bool IsTutorialEnable;   //新手引导是否在进行
+    public bool IsTutorialEnable { get; set; }  //新手引导是否在进行
 
     private TutorialControl()
     {
