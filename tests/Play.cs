@@ -11,6 +11,7 @@ public static class Play
     // _answers null: no device; else a device is attached whose activity answers so
     public static AndroidJavaObject Start(bool _isUnityVersion = true, params string[] _answers)
     {
+        MonoBehaviour.Unload();
         foreach (Type t in typeof(UILogic).Assembly.GetTypes())
         {
             if (t.IsClass && !t.IsAbstract && !t.IsNested && t.GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
