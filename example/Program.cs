@@ -13,7 +13,6 @@ using UnityEngine;
 // --editor keeps the editor version even then. Billing answers unpaid here: a Pay answer is not taken.
 public static class Program
 {
-    private const float frameTime = 0.1f;
     private static object it;
 
     public static void Main(string[] _args)
@@ -42,10 +41,7 @@ public static class Program
             {
                 if (words[0] == "wait")
                 {
-                    for (float t = 0; t < float.Parse(words[1], CultureInfo.InvariantCulture); t += frameTime)
-                    {
-                        MonoBehaviour.Frame(frameTime);
-                    }
+                    Scene.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
                 }
                 else
                 {
@@ -57,7 +53,7 @@ public static class Program
                 Exception error = e is TargetInvocationException ? e.InnerException : e;
                 Console.WriteLine("Error: " + error.GetType().Name + ": " + error.Message);
             }
-            MonoBehaviour.Frame(frameTime);
+            Scene.Wait(0.1f);
             Console.WriteLine("[" + (UILogic.m_pIns.CurPanelName.HasValue ? UILogic.m_pIns.CurPanelName.ToString() : "no panel") + "]");
         }
     }

@@ -72,6 +72,15 @@ public static class Scene
         }
     }
 
+    // runs frames of 0.1 s for _seconds of game time
+    public static void Wait(float _seconds)
+    {
+        for (float t = 0; t < _seconds; t += 0.1f)
+        {
+            MonoBehaviour.Frame(0.1f);
+        }
+    }
+
     private static Component add(string _name, Type _type)
     {
         GameObject go = new GameObject(_name);

@@ -22,11 +22,11 @@ public class ItemBeginPanelTests
         Assert.Equal("Store_Gem", Play.Find<UISprite>("IBPlaneInShop/CurrencyIcon").spriteName);
         Assert.Equal("冲刺", Play.Text("IBDashInShop/ItemName"));
         Assert.Equal("点击图标使用道具", Play.Text("ItemBeginPanel/itemDesc"));
-        Play.Wait(0.1f);
+        Scene.Wait(0.1f);
         Assert.True(Play.Find<UISprite>("IBDashInShop/addSprite").gameObject.activeSelf);
 
         panel.IBDashInShop.Invoke_BuyBeginItem();
-        Play.Wait(0.1f);
+        Scene.Wait(0.1f);
         Assert.Equal("2700", Play.Text("ItemBeginPanel/TotalCoinsTxt"));
         Assert.Equal("1", Play.Text("IBDashInShop/NumberBg/SurplusNumber"));
         Assert.True(Play.Find<UILabel>("IBDashInShop/NumberBg/SurplusNumber").transform.parent.gameObject.activeSelf);

@@ -49,14 +49,6 @@ public static class Play
         return (T)_owner.GetType().GetField(_name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_owner);
     }
 
-    public static void Wait(float _seconds)
-    {
-        for (float t = 0; t < _seconds; t += 0.1f)
-        {
-            MonoBehaviour.Frame(0.1f);
-        }
-    }
-
     public static string LastSound
     {
         get { return SoundController.m_pIns.GetComponent<AudioSource>().clip.name; }

@@ -28,11 +28,11 @@ public class RunItemTests
         Assert.Equal(2700, Play.Gold);
 
         Assert.Equal(0, dash.UseBeginItem());
-        Play.Wait(5f);
+        Scene.Wait(5f);
         Assert.InRange(Play.Field<UISprite>(dash, "cdSpr").fillAmount, 0.4f, 0.6f);
         dash.AddCondition(100f);
         Assert.True(dash.IsFinish());
-        Play.Wait(5.1f);
+        Scene.Wait(5.1f);
         Assert.False(dash.BInCD);
         Assert.Equal(0f, Play.Field<UISprite>(dash, "cdSpr").fillAmount);
         Assert.Equal(-1, dash.UseBeginItem());
@@ -55,9 +55,9 @@ public class RunItemTests
         ItemInMainPanelShop dash = run(_mode, 2);
         Assert.Equal(1, dash.UseBeginItem());
         dash.AddCondition(100f);
-        Play.Wait(_cd - 0.5f);
+        Scene.Wait(_cd - 0.5f);
         Assert.Equal(-2, dash.UseBeginItem());
-        Play.Wait(0.6f);
+        Scene.Wait(0.6f);
         Assert.Equal(0, dash.UseBeginItem());
     }
 
@@ -69,10 +69,10 @@ public class RunItemTests
         Assert.False(dash.BInCD);
         Assert.Equal(1, dash.UseBeginItem());
         dash.AddCondition(99f);
-        Play.Wait(0.1f);
+        Scene.Wait(0.1f);
         Assert.Equal(1, dash.UseBeginItem());
         dash.AddCondition(1f);
-        Play.Wait(0.1f);
+        Scene.Wait(0.1f);
         Assert.Equal(0, dash.UseBeginItem());
     }
 
@@ -82,10 +82,10 @@ public class RunItemTests
         ItemInMainPanelShop dash = run(GAME_MODE.LEVEL_MODE, 1);
         dash.UseBeginItem();
         GameUIController.m_pIns.m_PauseGame = true;
-        Play.Wait(20f);
+        Scene.Wait(20f);
         Assert.True(dash.BInCD);
         GameUIController.m_pIns.m_PauseGame = false;
-        Play.Wait(10.1f);
+        Scene.Wait(10.1f);
         Assert.False(dash.BInCD);
     }
 }

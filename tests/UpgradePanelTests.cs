@@ -24,7 +24,7 @@ public class UpgradePanelTests
         Assert.Equal("厨师技能：面条多加一点生命", panel.ChefLabel.text);
         Assert.Equal("Lv1", Play.Text("UpgradePanel/LevelTxt"));
         Assert.Single(Singleton<InitPanelData>.Instance.ForceCloseTweenLst);
-        Play.Wait(1.1f);
+        Scene.Wait(1.1f);
         Assert.False(Play.Field<GameObject>(panel, "freshRoot").activeSelf);
 
         panel.Invoke_UpgradeNormal();
@@ -33,13 +33,13 @@ public class UpgradePanelTests
         Assert.Equal(4, RoleRunLogic.m_pIns.HP);
         Assert.Equal("Sound/Role1_LvUpgrade", Play.LastSound);
         Assert.True(RoleModel.m_pIns.LevelUpEffectRoot.activeSelf);
-        Play.Wait(0.6f);
+        Scene.Wait(0.6f);
         Assert.True(panel.IntroduceAnim.gameObject.activeSelf);
-        Play.Wait(0.2f);
+        Scene.Wait(0.2f);
         Assert.Equal("面条多加一点生命 Lv2", Play.Text("UpgradePanel/SkillDescTxt"));
-        Play.Wait(1.3f);
+        Scene.Wait(1.3f);
         Assert.False(RoleModel.m_pIns.LevelUpEffectRoot.activeSelf);
-        Play.Wait(1f);
+        Scene.Wait(1f);
         Assert.Equal("生命 4 (生命+2)", Play.Text("propertyViewManager/HPTxt"));
 
         panel.Invoke_AddCoin();
@@ -57,7 +57,7 @@ public class UpgradePanelTests
         panel.Invoke_UpgradeNormal();
         panel.Invoke_UpgradeNormal();
         Assert.Equal("Sound/LevelUp", Play.LastSound);
-        Play.Wait(1.1f);
+        Scene.Wait(1.1f);
         panel.Invoke_UpgradeNormal();
         Assert.Equal("Sound/Role1_LvUpgrade", Play.LastSound);
     }
