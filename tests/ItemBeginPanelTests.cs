@@ -70,12 +70,13 @@ public class ItemBeginPanelTests
     }
 
     [Fact]
-    public void BuyingPastTheMostHeldAddsNone()
+    public void BuyingPastTheMostHeldAddsNoneAndTakesNoMoney()
     {
         ItemBeginPanelLogic panel = open();
         ItemClassManager.m_pIns.ItemRunningObj.ItemCountMap[ItemType.IBDash] = 5;
         panel.IBDashInShop.Invoke_BuyBeginItem();
         Assert.Equal(5, ItemClassManager.m_pIns.GetItemSurplusNumber(ItemType.IBDash));
+        Assert.Equal(3000, Play.Gold);
     }
 
     [Fact]

@@ -39,12 +39,17 @@ public class RunItemTests
     }
 
     [Fact]
-    public void BuyingShortOfMoneyKeepsTheCount()
+    public void BuyingShortOfMoneyOrAtTheMostHeldKeepsCountAndMoney()
     {
         ItemInMainPanelShop dash = run(GAME_MODE.LEVEL_MODE, 2);
         GameRunningData.m_pIns.CurrencyInfoMap[CURRENCY_TYPE.GOLD].CurrencyValue = 10;
         Assert.Equal(2, dash.Invoke_BuyBeginItem());
         Assert.Equal(10, Play.Gold);
+
+        ItemClassManager.m_pIns.ItemRunningObj.ItemCountMap[ItemType.IBDash] = 5;
+        GameRunningData.m_pIns.CurrencyInfoMap[CURRENCY_TYPE.GOLD].CurrencyValue = 3000;
+        Assert.Equal(5, dash.Invoke_BuyBeginItem());
+        Assert.Equal(3000, Play.Gold);
     }
 
     [Theory]
