@@ -99,7 +99,7 @@ public class BeginItemInShop : ItemInShopBase
 
     public  virtual void Invoke_BuyBeginItem()
     {
-        if (ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType) < ItemClassManager.m_pIns.ItemConfigObj.ItemInfoMap[CurItemType].MaxCount && this.couldBuyIPItem(CurItemType, 1))
+        if (ItemClassManager.m_pIns.CouldGetItem(CurItemType, 1) && this.couldBuyIPItem(CurItemType, 1))
         {
             if (!ItemClassManager.m_pIns.GetItem(CurItemType, 1, false))
             {

@@ -36,10 +36,16 @@ public class ItemClassManager : MonoBehaviour
         return ItemRunningObj.ItemCountMap[_itemType];
     }
 
+    //再加_itemNum个不超过最多持有数
+    public bool CouldGetItem(int _itemType, int _itemNum)
+    {
+        return ItemRunningObj.ItemCountMap[_itemType] + _itemNum <= ItemConfigObj.ItemInfoMap[_itemType].MaxCount;
+    }
+
     //超过最多持有数则不加，返回false
     public bool GetItem(int _itemType, int _itemNum, bool _isReward)
     {
-        if (ItemRunningObj.ItemCountMap[_itemType] + _itemNum > ItemConfigObj.ItemInfoMap[_itemType].MaxCount)
+        if (!CouldGetItem(_itemType, _itemNum))
         {
             return false;
         }

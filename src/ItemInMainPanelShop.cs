@@ -33,7 +33,7 @@ public class ItemInMainPanelShop : ItemInShopBase
 
     public virtual int Invoke_BuyBeginItem()
     {
-        if (ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType) < ItemClassManager.m_pIns.ItemConfigObj.ItemInfoMap[CurItemType].MaxCount && this.couldBuyIPItem(CurItemType))
+        if (ItemClassManager.m_pIns.CouldGetItem(CurItemType, 1) && this.couldBuyIPItem(CurItemType))
         {
             Singleton<AchieveCollectManager>.Instance.MonitorBuyProp(CurItemType);
 
