@@ -16,9 +16,12 @@ public class ProjectDataManager : IProjectInfo {
     private bool isAllowIPTipInit = false;
     private bool allowIPTip;
     private bool isBaiduChannelInit = false;
-    private bool isBaiduChannel;   private bool isEgameChannelInit = false;
-    private bool isEgameChannel;   private bool isWoStoreChannelInit = false;
-    private bool isWoStoreChannel;   private ProjectDataManager() {
+    private bool isBaiduChannel;
+    private bool isEgameChannelInit = false;
+    private bool isEgameChannel;
+    private bool isWoStoreChannelInit = false;
+    private bool isWoStoreChannel;
+    private ProjectDataManager() {
     }
     public void Init(IProjectViewControl _projectViewControl, IProjectConfig _projectConfig) {
         this.CurProjectViewControl = _projectViewControl;
