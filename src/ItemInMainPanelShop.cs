@@ -81,8 +81,8 @@ public class ItemInMainPanelShop : ItemInShopBase
         {
             surplusNumber = ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType);
 
-            int tempLv = (int)ItemClassManager.m_pIns.ItemRunningObj.ItemTypeLevelMap[CurItemType];
-            GameLogicNew.ItemLogic.ItemInfoAdvance _itemInfoAdvance = (GameLogicNew.ItemLogic.ItemInfoAdvance)ItemClassManager.m_pIns.ItemConfigObj.ItemConfigMap[CurItemType][tempLv];
+            int tempLv = ItemClassManager.m_pIns.ItemRunningObj.ItemTypeLevelMap[CurItemType];
+            GameLogicNew.ItemLogic.ItemInfoAdvance _itemInfoAdvance = ItemClassManager.m_pIns.ItemConfigObj.ItemConfigMap[CurItemType][tempLv];
             
             if (Singleton<GameModeControl>.Instance.IsInLevelMode())
             {
