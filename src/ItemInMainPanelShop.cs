@@ -42,8 +42,7 @@ public class ItemInMainPanelShop : ItemInShopBase
                 MyDebug.LogError("Item count has been Max!!");
             }
         }
-        int surplusNumber = ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType);
-        return surplusNumber;
+        return ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType);
     }
 
     /// <summary>
@@ -73,8 +72,7 @@ public class ItemInMainPanelShop : ItemInShopBase
         int surplusNumber = -1;
         if (pc != null && !pc.IsFinish())
         {
-            surplusNumber = ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType);
-            return surplusNumber;
+            return ItemClassManager.m_pIns.GetItemSurplusNumber(CurItemType);
         }
         ResetEffectProgress();
         if ( RoleRunLogic.m_pIns.UseItem(CurItemType))

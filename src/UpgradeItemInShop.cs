@@ -117,8 +117,7 @@ public class UpgradeItemInShop : ItemInShopBase
 
     public bool WhetherCouldUpgradeItem()
     {
-        bool couldUpgrade = Singleton<PowerupLogic>.Instance.WhetherCouldUpgradeItem(CurItemType);
-        return couldUpgrade;
+        return Singleton<PowerupLogic>.Instance.WhetherCouldUpgradeItem(CurItemType);
     }
 
 }
