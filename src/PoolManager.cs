@@ -47,8 +47,7 @@ public class GameObjectPool
         GameObject prefab = Resources.Load<GameObject>(prefabPath);
         if (prefab == null)
             Debug.LogError("Can't load prefab at:" + prefabPath);
-            _prefab = prefab;
-        prefab = null;
+        _prefab = prefab;
     }
 
     /// <summary>
